@@ -256,6 +256,32 @@ namespace MyIP_Basic
                 }
             }
         }
+        [AccessedThroughProperty("InstructionsToolStripMenuItem")]
+        private System.Windows.Forms.ToolStripMenuItem _InstructionsToolStripMenuItem;
+
+        internal virtual System.Windows.Forms.ToolStripMenuItem InstructionsToolStripMenuItem
+        {
+            [DebuggerNonUserCode()]
+            get
+            {
+                return _InstructionsToolStripMenuItem;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized), DebuggerNonUserCode()]
+            set
+            {
+                EventHandler eventHandler = InstructionsToolStripMenuItem_Click;
+                if (_InstructionsToolStripMenuItem != null)
+                {
+                    _InstructionsToolStripMenuItem.Click -= eventHandler;
+                }
+
+                _InstructionsToolStripMenuItem = value;
+                if (_InstructionsToolStripMenuItem != null)
+                {
+                    _InstructionsToolStripMenuItem.Click += eventHandler;
+                }
+            }
+        }
         [AccessedThroughProperty("SaveToolStripMenuItem")]
         private System.Windows.Forms.ToolStripMenuItem _SaveToolStripMenuItem;
 
@@ -443,6 +469,7 @@ namespace MyIP_Basic
             VisitWebsiteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ToolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             AboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            InstructionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             UpdateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             TextBox1 = new System.Windows.Forms.TextBox();
             TextBox2 = new System.Windows.Forms.TextBox();
@@ -507,6 +534,7 @@ namespace MyIP_Basic
                 VisitWebsiteToolStripMenuItem,
                 ToolStripSeparator1,
                 AboutToolStripMenuItem,
+                InstructionsToolStripMenuItem,
                 UpdateToolStripMenuItem
             });
             HelpToolStripMenuItem.Name = "HelpToolStripMenuItem";
@@ -529,6 +557,12 @@ namespace MyIP_Basic
             AboutToolStripMenuItem.Name = "AboutToolStripMenuItem";
             AboutToolStripMenuItem.Size = new System.Drawing.Size(152, 24);
             AboutToolStripMenuItem.Text = "About";
+            // 
+            // InstructionsToolStripMenuItem
+            // 
+            InstructionsToolStripMenuItem.Name = "InstructionsToolStripMenuItem";
+            InstructionsToolStripMenuItem.Size = new System.Drawing.Size(152, 24);
+            InstructionsToolStripMenuItem.Text = "Instructions";
             // 
             // UpdateToolStripMenuItem
             // 
@@ -726,11 +760,6 @@ namespace MyIP_Basic
             Process.Start("http://adf.ly/vSBR");
         }
 
-
-        /// <summary>
-        /// No menu item created in InitializeComponent is wired to this handler, so it is never
-        /// reached from the shown form.
-        /// </summary>
         private void InstructionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process.Start("http://adf.ly/vSCj");
@@ -759,10 +788,9 @@ namespace MyIP_Basic
                 // cancel silent.
                 outputFile = File.AppendText(SaveFileDialog.FileName);
 
-                // Write adds no line break, so successive saves to the same file run together on
-                // one line as "host: ipaddress" pairs; the host or address is whatever the text
-                // boxes hold at that moment, even if empty.
-                outputFile.Write(TextBox1.Text + ": " + TextBox2.Text);
+                // Each save is one line, "host: ipaddress"; the host or address is whatever the
+                // text boxes hold at that moment, even if empty.
+                outputFile.WriteLine(TextBox1.Text + ": " + TextBox2.Text);
                 outputFile.Flush();
                 outputFile.Close();
             }
@@ -781,9 +809,9 @@ namespace MyIP_Basic
             var version = "2.0.0.5";
             // DownloadString runs on the UI thread and nothing here catches its exceptions, so the
             // form freezes while it waits and a network or server failure ends this handler with
-            // an exception. Any trailing newline or spaces in the file are kept in CurVer and take
-            // part in the ordinal comparison.
-            var CurVer = client.DownloadString("http://myipbasic.example/myipbasic/file/fileversion.txt");
+            // an exception. Trailing newlines or spaces in the file are trimmed before the ordinal
+            // comparison.
+            var CurVer = client.DownloadString("http://myipbasic.example/myipbasic/file/fileversion.txt").Trim();
 
             if (string.CompareOrdinal(CurVer, version) > 0)
             {

@@ -53,18 +53,20 @@ namespace MyIP_Basic.Tests
         }
 
         [Fact]
-        public void SaveAppendsHostAndAddressToTheChosenFile()
+        public void SaveAppendsHostAndAddressToTheChosenFileALineASave()
         {
-            var path = Path.GetTempFileName();
-            File.WriteAllText(path, "before\n");
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             using (var form = Ui.Start())
             {
                 Ui.Find<TextBox>(form, "TextBox1").Text = "example.host";
                 Ui.Find<TextBox>(form, "TextBox2").Text = "192.0.2.7";
+                Ui.Answering(Ui.Menu(form, "File", "Save").PerformClick, Ui.FileName(path, "Save"));
+                Ui.Find<TextBox>(form, "TextBox2").Text = "192.0.2.8";
+                // The file exists now: the dialog asks whether to replace it, and Save appends.
                 Ui.Answering(Ui.Menu(form, "File", "Save").PerformClick, Ui.FileName(path, "Save"), Ui.Press("OK"));
             }
 
-            Assert.Equal("before\nexample.host: 192.0.2.7", File.ReadAllText(path).TrimEnd('\r', '\n'));
+            Assert.Equal(new[] { "example.host: 192.0.2.7", "example.host: 192.0.2.8" }, File.ReadAllLines(path));
             File.Delete(path);
         }
 
@@ -112,6 +114,7 @@ namespace MyIP_Basic.Tests
             Assert.Equal(new[] { "MyIP Basic Updater|There is a new verison available.\r\nWould you like to download the latest update?" },
                 Update("2.0.0.6", Ui.Press("No")));
             Assert.Equal(new[] { "MyIP Basic Updater|There is no new version available!" }, Update("2.0.0.4", Ui.Press("OK")));
+            Assert.Equal(new[] { "MyIP Basic Updater|There is no new version available!" }, Update("2.0.0.5\n", Ui.Press("OK")));
         }
 
         /// <summary>Publishes version on the site's stand-in, then clicks Help > Update.</summary>
