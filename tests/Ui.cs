@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using MyIP_Basic;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,6 +15,7 @@ namespace MyIP_Basic.Tests
     /// </summary>
     static class Ui
     {
+        /// <summary>Creates and shows Form1 as Program.Main does through Application.Run.</summary>
         public static Form1 Start()
         {
             var form = new Form1();
@@ -61,6 +61,7 @@ namespace MyIP_Basic.Tests
                 }
 
                 handled.Add(dialog);
+                // Mono's message box keeps its text in this field; other dialogs have none.
                 var message = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 seen.Add(dialog.Text + "|" + message?.GetValue(dialog));
                 if (seen.Count <= answers.Length)
