@@ -742,12 +742,15 @@ namespace MyIP_Basic
             // GetResponse blocks the UI thread until the server answers or the request times out,
             // and throws on non-success status codes, which Button1_Click turns into a generic
             // message.
-            var response = (HttpWebResponse)request.GetResponse();
-            var reader = new StreamReader(response.GetResponseStream());
-            address = reader.ReadToEnd();
-            // Closing the response also releases the stream the reader was using, so the reader
-            // must finish ReadToEnd before this line.
-            response.Close();
+            // The using block closes the response even when reading it fails midway.
+            using (var response = (HttpWebResponse)request.GetResponse())
+            {
+                var reader = new StreamReader(response.GetResponseStream());
+                address = reader.ReadToEnd();
+                // Closing the response also releases the stream the reader was using, so the reader
+                // must finish ReadToEnd before this line.
+                response.Close();
+            }
             // The local machine name fills TextBox1 so that a later Save writes "machine: public
             // address"; this is a side effect of GetIP, not something its return value carries.
             TextBox1.Text = Dns.GetHostName();
@@ -777,26 +780,26 @@ namespace MyIP_Basic
             SaveFileDialog.Filter = "Plain Text Files (*.txt)|*.txt|All files (*.*)|*.*";
             SaveFileDialog.CheckPathExists = true;
             SaveFileDialog.Title = "Save";
-            // The DialogResult is not checked; the code relies on the failure path below to handle
-            // a cancelled dialog.
-            SaveFileDialog.ShowDialog(this);
+            // A cancelled dialog saves nothing and says nothing.
+            if (SaveFileDialog.ShowDialog(this) != DialogResult.OK)
+                return;
             try
             {
                 // AppendText adds to the end of an existing file instead of replacing it, so
-                // saving twice to one file gives two records. When the dialog is cancelled
-                // FileName stays empty, AppendText throws, and the empty catch below makes the
-                // cancel silent.
-                outputFile = File.AppendText(SaveFileDialog.FileName);
-
-                // Each save is one line, "host: ipaddress"; the host or address is whatever the
-                // text boxes hold at that moment, even if empty.
-                outputFile.WriteLine(TextBox1.Text + ": " + TextBox2.Text);
-                outputFile.Flush();
-                outputFile.Close();
+                // saving twice to one file gives two records. The using block closes the file
+                // even when writing fails.
+                using (outputFile = File.AppendText(SaveFileDialog.FileName))
+                {
+                    // Each save is one line, "host: ipaddress"; the host or address is whatever the
+                    // text boxes hold at that moment, even if empty.
+                    outputFile.WriteLine(TextBox1.Text + ": " + TextBox2.Text);
+                    outputFile.Flush();
+                    outputFile.Close();
+                }
             }
             catch (Exception ex)
             {
-
+                Interaction.MsgBox("Sorry an error has occured");
             }
         }
 
@@ -809,11 +812,11 @@ namespace MyIP_Basic
             var version = "2.0.0.5";
             // DownloadString runs on the UI thread and nothing here catches its exceptions, so the
             // form freezes while it waits and a network or server failure ends this handler with
-            // an exception. Trailing newlines or spaces in the file are trimmed before the ordinal
-            // comparison.
+            // an exception. Trailing newlines or spaces in the file are trimmed, then the two versions
+            // are compared part by part as numbers; a file that holds no version throws too.
             var CurVer = client.DownloadString("http://myipbasic.example/myipbasic/file/fileversion.txt").Trim();
 
-            if (string.CompareOrdinal(CurVer, version) > 0)
+            if (new Version(CurVer) > new Version(version))
             {
                 var Result =
                     MessageBox.Show("There is a new verison available.\r\nWould you like to download the latest update?",

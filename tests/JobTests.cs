@@ -111,10 +111,12 @@ namespace MyIP_Basic.Tests
         [Fact]
         public void UpdateComparesThePublishedVersionWithTheCodes()
         {
-            Assert.Equal(new[] { "MyIP Basic Updater|There is a new verison available.\r\nWould you like to download the latest update?" },
-                Update("2.0.0.6", Ui.Press("No")));
-            Assert.Equal(new[] { "MyIP Basic Updater|There is no new version available!" }, Update("2.0.0.4", Ui.Press("OK")));
-            Assert.Equal(new[] { "MyIP Basic Updater|There is no new version available!" }, Update("2.0.0.5\n", Ui.Press("OK")));
+            var offered = new[] { "MyIP Basic Updater|There is a new verison available.\r\nWould you like to download the latest update?" };
+            var none = new[] { "MyIP Basic Updater|There is no new version available!" };
+            Assert.Equal(offered, Update("2.0.0.6", Ui.Press("No")));
+            Assert.Equal(offered, Update("2.0.0.10", Ui.Press("No")));
+            Assert.Equal(none, Update("2.0.0.4", Ui.Press("OK")));
+            Assert.Equal(none, Update("2.0.0.5\n", Ui.Press("OK")));
         }
 
         /// <summary>Publishes version on the site's stand-in, then clicks Help > Update.</summary>
