@@ -707,7 +707,7 @@ namespace MyIP_Basic
                 // resolver returns.
                 TextBox2.Text = ipaddy[0].ToString();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 Interaction.MsgBox("Sorry an error has occured, Please check your internet connection and try again.");
             }
@@ -720,9 +720,9 @@ namespace MyIP_Basic
             {
                 // The returned string is not used here; the visible result comes from GetIP
                 // filling the text boxes itself.
-                string MyIP = GetIP();
+                GetIP();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 Interaction.MsgBox("Sorry an error has occured");
             }
@@ -797,7 +797,7 @@ namespace MyIP_Basic
                     outputFile.Close();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 Interaction.MsgBox("Sorry an error has occured");
             }
