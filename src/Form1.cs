@@ -700,8 +700,8 @@ namespace MyIP_Basic
                 // GetHostByName takes the raw text box contents, so an empty string or an unknown
                 // name throws and lands in the catch; the message there always blames the
                 // connection whatever the cause was.
-                var GetIpAddress = Dns.GetHostByName(TextBox1.Text);
-                var ipaddy = GetIpAddress.AddressList;
+                var hostEntry = Dns.GetHostByName(TextBox1.Text);
+                var ipaddy = hostEntry.AddressList;
                 // Only the first address from the list is shown. A host with several addresses, or
                 // a mix of IPv4 and IPv6, shows just one, and which one depends on the order the
                 // resolver returns.
@@ -814,9 +814,9 @@ namespace MyIP_Basic
             // form freezes while it waits and a network or server failure ends this handler with
             // an exception. Trailing newlines or spaces in the file are trimmed, then the two versions
             // are compared part by part as numbers; a file that holds no version throws too.
-            var CurVer = client.DownloadString("http://myipbasic.example/myipbasic/file/fileversion.txt").Trim();
+            var publishedVersion = client.DownloadString("http://myipbasic.example/myipbasic/file/fileversion.txt").Trim();
 
-            if (new Version(CurVer) > new Version(version))
+            if (new Version(publishedVersion) > new Version(version))
             {
                 var Result =
                     MessageBox.Show("There is a new verison available.\r\nWould you like to download the latest update?",
