@@ -775,7 +775,6 @@ namespace MyIP_Basic
 
         private void SaveToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            StreamWriter outputFile;
             SaveFileDialog SaveFileDialog = new SaveFileDialog();
             SaveFileDialog.Filter = "Plain Text Files (*.txt)|*.txt|All files (*.*)|*.*";
             SaveFileDialog.CheckPathExists = true;
@@ -788,7 +787,7 @@ namespace MyIP_Basic
                 // AppendText adds to the end of an existing file instead of replacing it, so
                 // saving twice to one file gives two records. The using block closes the file
                 // even when writing fails.
-                using (outputFile = File.AppendText(SaveFileDialog.FileName))
+                using (var outputFile = File.AppendText(SaveFileDialog.FileName))
                 {
                     // Each save is one line, "host: ipaddress"; the host or address is whatever the
                     // text boxes hold at that moment, even if empty.
